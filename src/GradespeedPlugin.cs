@@ -104,6 +104,7 @@ namespace Gradespeed
                 catch (Exception ex)
                 {
                     Trace.WriteLine(ex.ToString());
+                    throw;
                 }
             }
         }

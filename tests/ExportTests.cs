@@ -24,4 +24,14 @@ public class ExportTests
 
         Assert.Equal(new[] { "b,6", "a,3" }, File.ReadAllLines(file));
     }
+
+    [Fact]
+    public void ExportThrowsWhenAScoreCannotBeComputed()
+    {
+        ParticipantList results = new ParticipantList();
+        results.Questions.Add(new Question());
+        results.Participants.Add(new Participant());
+
+        Assert.ThrowsAny<System.Exception>(() => new GradespeedPlugin().Export(results, Path.GetTempFileName()));
+    }
 }
