@@ -71,15 +71,15 @@ namespace Gradespeed
 
         public void Export(ParticipantList results)
         {
-            using (SaveFileDialog displayFile = new SaveFileDialog())
+            using (SaveFileDialog saveFileDialog = new SaveFileDialog())
             {
-                displayFile.Filter = "CSV Files (*.CSV)|*.CSV||";
-                displayFile.DefaultExt = "CSV";
-                if (DialogResult.Cancel == displayFile.ShowDialog())
+                saveFileDialog.Filter = "CSV Files (*.CSV)|*.CSV||";
+                saveFileDialog.DefaultExt = "CSV";
+                if (DialogResult.Cancel == saveFileDialog.ShowDialog())
                 {
                     return;
                 }
-                Export(results, displayFile.FileName);
+                Export(results, saveFileDialog.FileName);
             }
         }
 
